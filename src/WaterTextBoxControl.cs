@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 
@@ -106,19 +107,21 @@ namespace WaterTextBox
                     WaterContentElement.Visibility = Visibility.Collapsed;
             }
         }
-        protected override void OnGotFocus(RoutedEventArgs e)
+        // The user types into the inner PasswordBox, which takes focus itself, so the hint follows the
+        // keyboard focus that passes through this box rather than this box's own focus.
+        protected override void OnGotKeyboardFocus(KeyboardFocusChangedEventArgs e)
         {
             // The emptiness check uses the inner PasswordBox's Password. Text of this outer box is
             // not what the user types here.
             if (!(WaterContentElement == null || !string.IsNullOrEmpty(PasswordBoxElement.Password)))
                 WaterContentElement.Visibility = Visibility.Collapsed;
-            base.OnGotFocus(e);
+            base.OnGotKeyboardFocus(e);
         }
-        protected override void OnLostFocus(RoutedEventArgs e)
+        protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
         {
             if (!(WaterContentElement == null || !string.IsNullOrEmpty(PasswordBoxElement.Password)))
                 WaterContentElement.Visibility = Visibility.Visible;
-            base.OnLostFocus(e);
+            base.OnLostKeyboardFocus(e);
         }
     }
 }
