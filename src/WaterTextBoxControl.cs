@@ -13,7 +13,7 @@ namespace WaterTextBox
     {
         public object WaterContent
         {
-            get { return (object)GetValue(WaterContentProprty); }
+            get { return GetValue(WaterContentProprty); }
             set { SetValue(WaterContentProprty, value); }
         }
 
@@ -75,7 +75,7 @@ namespace WaterTextBox
     {
         public object WaterContent
         {
-            get { return (object)GetValue(WaterContentProprty); }
+            get { return GetValue(WaterContentProprty); }
             set { SetValue(WaterContentProprty, value); }
         }
 
